@@ -1,4 +1,3 @@
-using DeviceLibrary;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;

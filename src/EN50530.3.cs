@@ -109,7 +109,7 @@ namespace MPPT
             // The reply is expected as "volt,current". Split runs outside the try, so a failing
             // read is not caught here, while a short or unparsable reply is dropped below with the
             // labels left as they were.
-            string[] str = con.ExecuteReadCommand("GDVC?").Trim().Split(',');
+            string[] str = con.ExecuteReadCommand("GDVC?", 0).Trim().Split(',');
             try
             {
                 // Under the German culture the comma is the decimal separator, so the instrument's

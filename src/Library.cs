@@ -107,9 +107,9 @@ namespace MPPT
                 string strTemp = "";
                 for (int i = 0; i < file_list.Count; i++)
                 {
-                    // Keeps only the part after the last backslash, then drops the extension, e.g.
-                    // "C:\\data\\a.b.ini" becomes "a.b".
-                    strTemp = file_list[i] = file_list[i].Split('\\').Last();
+                    // Keeps only the file name, then drops the extension, e.g. "C:\\data\\a.b.ini"
+                    // becomes "a.b".
+                    strTemp = file_list[i] = Path.GetFileName(file_list[i]);
                     int dotIndex = strTemp.LastIndexOf('.');
                     file_list[i] = dotIndex >= 0 ? strTemp.Remove(dotIndex) : strTemp;
                 }
