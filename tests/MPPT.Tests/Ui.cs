@@ -115,7 +115,7 @@ namespace MPPT.Tests
     /// <summary>The simulator stand-in (stubs/Simulator) in a process of its own for a test.</summary>
     public class Sim : IDisposable
     {
-        private static int next = 5100;
+        private static int next = 20000 + Process.GetCurrentProcess().Id % 2000 * 10;
         private readonly Process p;
         public readonly string Link;
         public readonly int TcpPort;
