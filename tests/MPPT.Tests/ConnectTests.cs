@@ -63,15 +63,24 @@ namespace MPPT.Tests
             Close(c);
         }
 
+        /// <summary>Sets a value of the stored trial record through a key of its own, returning the old one.</summary>
+        private static object SetTrialValue(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\PRIDANIA\SAS"))
+            {
+                object old = key.GetValue(name);
+                key.SetValue(name, value);
+                return old;
+            }
+        }
+
         [Fact]
         public void TrialRefusesAStartDateLaterThanNow()
         {
             Close(Open());
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\PRIDANIA\SAS");
-            object stored = key.GetValue("n");
+            object stored = SetTrialValue("n", DateTime.Now.AddDays(2).AddYears(-1911).ToString("ssyyymmMMHHdd"));
             try
             {
-                key.SetValue("n", DateTime.Now.AddDays(2).AddYears(-1911).ToString("ssyyymmMMHHdd"));
                 Ui.ClearMessages();
                 Connect c = Open();
                 Assert.True(Ui.WaitMessage("The trial period has expired."));
@@ -79,8 +88,7 @@ namespace MPPT.Tests
             }
             finally
             {
-                key.SetValue("n", stored);
-                key.Close();
+                SetTrialValue("n", stored);
             }
         }
 

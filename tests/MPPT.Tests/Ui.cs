@@ -18,17 +18,28 @@ namespace MPPT.Tests
     /// </summary>
     public static class Ui
     {
-        private static Control invoker;
+        private static Control control;
         private static readonly List<string> messages = new List<string>();
         public static Func<Form, bool> DialogHandler;
 
-        static Ui()
+        /// <summary>Started on first use, not in a static constructor, which the UI thread would wait on.</summary>
+        private static Control invoker
+        {
+            get
+            {
+                lock (messages) if (control == null) Start();
+                return control;
+            }
+        }
+
+        private static void Start()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread t = new Thread(() =>
             {
-                invoker = new Control();
-                invoker.CreateControl();
+                Control c = new Control();
+                c.CreateControl();
+                control = c;
                 var closer = new System.Windows.Forms.Timer { Interval = 100 };
                 closer.Tick += (s, e) =>
                 {
