@@ -132,6 +132,7 @@ namespace MPPT
                     this.groupBox1.Text = "Edit Curve " + pvList[0].Index.ToString();
                     timer.Enabled = false;
                     dataGridView1.FirstDisplayedScrollingRowIndex = 0;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
                 }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }

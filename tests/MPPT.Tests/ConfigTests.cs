@@ -8,7 +8,7 @@ namespace MPPT.Tests
     public class ConfigTests
     {
         /// <summary>Curve Config as SAS opens it, once its first range (curves 1–10) has been read.</summary>
-        public static Config Open(SAS sas)
+        static Config Open(SAS sas)
         {
             Ui.Click(sas, "btnConfig");
             Config f = Ui.Call(() => sas.OwnedForms.OfType<Config>().Last());
@@ -16,14 +16,14 @@ namespace MPPT.Tests
             return f;
         }
 
-        public static PV_Curve[] Rows(Config f)
+        static PV_Curve[] Rows(Config f)
         {
             return Ui.Call(() => Ui.Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>()
                 .Select(r => (PV_Curve)r.DataBoundItem).ToArray());
         }
 
-        /// <summary>Clicks grid row i, then sets the editor and presses Save.</summary>
-        public static void Save(Config f, int row, int regulation, int material, decimal vmp, decimal pmp)
+        /// <summary>Clicks a grid row, then sets the editor and presses Save.</summary>
+        static void Save(Config f, int row, int regulation, int material, decimal vmp, decimal pmp)
         {
             Ui.Do(() =>
             {
@@ -57,6 +57,7 @@ namespace MPPT.Tests
                 Assert.Equal(Enumerable.Range(1, 10), Rows(f).Select(r => r.Index));
                 Assert.Equal("Edit Curve 1", Ui.Call(() => Ui.Get<GroupBox>(f, "groupBox1").Text));
                 Assert.Equal(101m, Ui.Call(() => Ui.Get<NumericUpDown>(f, "txtVmp").Value));
+                Assert.Equal(0, Ui.Call(() => Ui.Get<DataGridView>(f, "dataGridView1").SelectedRows[0].Index));
 
                 Ui.ClearMessages();
                 Ui.Do(() => { Ui.Get<ComboBox>(f, "cbCurve").SelectedIndex = 9; f.Close(); });
@@ -81,8 +82,9 @@ namespace MPPT.Tests
                 Config f = Open(sas);
                 Save(f, 4, 2, 3, 250.5m, 3000.4m);
                 Assert.True(Ui.WaitMessage("Save Successfully."));
+                PV_Curve edited = Rows(f)[4];
                 Ui.Do(() => f.Close());
-                foreach (PV_Curve r in new[] { Rows(f)[4], Rows(Open(sas))[4] })
+                foreach (PV_Curve r in new[] { edited, Rows(Open(sas))[4] })
                     Assert.Equal(new object[] { 5, "SANDIA", "HEC", 250.5m, 3000.4m },
                         new object[] { r.Index, r.Regulation_S, r.Material_S, r.Vmp, r.Pmp });
                 Close(sas, c);
