@@ -195,9 +195,10 @@ namespace MPPT
         int SSRowIndex = 3, SSCellIndex = 1;
 
         // Run lengths of the report run, from the settings (locked while output is on): each
-        // static level lasts the static time, in whole minutes rounded up, after the waiting time.
+        // static level lasts the static time, in whole minutes rounded up and at least one, after
+        // the waiting time.
         int MinuteToSecond = 60;
-        int StaticMin { get { return (int)Math.Ceiling((nudSHour.Value * 3600 + nudSMin.Value * 60 + nudSSec.Value) / MinuteToSecond); } }
+        int StaticMin { get { return Math.Max(1, (int)Math.Ceiling((nudSHour.Value * 3600 + nudSMin.Value * 60 + nudSSec.Value) / MinuteToSecond)); } }
         int StaticWaitingTime { get { return (int)nudWaitingTime.Value; } }
         int DynamicWaitingTime { get { return (int)nudWaitingTime.Value; } }
         // Static levels in W/㎡ for 100, 75, 50, 30, 25, 20, 10 and 5 % of Pmax, columns J to C.

@@ -397,6 +397,8 @@ namespace MPPT
 
                 con.isRunMppt = false;
                 con.isOutput = false;
+                // A step flagged for pollingTimer_Tick is dropped, so the next run starts without it.
+                isSendGT = false;
 
                 lbVolt.Text = 0.ToString("F" + con.EXECUTE_PRODUCT.VoltPoint.ToString());
                 lbCurr.Text = 0.ToString("F" + con.EXECUTE_PRODUCT.CurrPoint.ToString());

@@ -265,10 +265,10 @@ namespace MPPT
         private int StaticRowIndex = 3, StaticCellIndex = 9, DynamicRowIndex = 4, DynamicCellIndex = 7;
 
         // Run lengths of the report run, from the settings (locked while output is on), as in
-        // EN50530: each static level lasts the static time, in whole minutes rounded up, after the
-        // waiting time; each ramp starts with the waiting time at its initial value.
+        // EN50530: each static level lasts the static time, in whole minutes rounded up and at least
+        // one, after the waiting time; each ramp starts with the waiting time at its initial value.
         private int MinuteToSecond = 60;
-        private int StaticMin { get { return (int)Math.Ceiling((nudSHour.Value * 3600 + nudSMin.Value * 60 + nudSSec.Value) / MinuteToSecond); } }
+        private int StaticMin { get { return Math.Max(1, (int)Math.Ceiling((nudSHour.Value * 3600 + nudSMin.Value * 60 + nudSSec.Value) / MinuteToSecond)); } }
         private int StaticWaitingTime { get { return (int)nudWaitingTime.Value; } }
         private int DynamicWaitingTime { get { return (int)nudWaitingTime.Value; } }
         // Static levels in W/㎡ for 100, 75, 50, 30, 25, 20, 10 and 5 % of Pmax, columns J to C.

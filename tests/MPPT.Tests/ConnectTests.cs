@@ -41,8 +41,12 @@ namespace MPPT.Tests
         public static Connect Connected(Sim sim, int maxAddress = 2)
         {
             Connect c = Open();
+            Ui.ClearMessages();
             Scan(c, sim.Link, maxAddress);
-            Assert.True(Ui.WaitFor(() => c.isConnect, 15000));
+            // isConnect is set just before the "Detected …" box opens: wait until it has been shown and closed.
+            Assert.True(Ui.WaitMessage("Detected", 15000));
+            Assert.True(Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
+            Assert.True(c.isConnect);
             return c;
         }
 

@@ -183,6 +183,34 @@ namespace MPPT.Tests
             }
         }
 
+        [Fact]
+        public void StoppedRampLeavesNoStepForTheNextRun()
+        {
+            using (Win w = new Win())
+            {
+                // The default waiting time of 60 s passes in 3 s.
+                w.Tab("tab1", 1); w.Tab("tab2", 1);
+                w.Click("rb30100_6");
+                w.Fast(50);
+                Ui.Do(() => w.Get<Timer>("pollingTimer").Interval = 1000);
+                w.Click("btnExecute");
+                // Stopped while a ramp step below 1000 W/m² waits for the polling tick that sends it.
+                Assert.True(Ui.WaitFor(() =>
+                {
+                    if (!w.Get<bool>("isSendGT") || w.Get<double>("ValueG") == 1000) return false;
+                    w.Get<Button>("btnExecute").PerformClick();
+                    return true;
+                }));
+                w.Tab("tab1", 0);
+                w.Click("btnStaticIrrCurve");
+                w.Click("btnVmaxP8");
+                w.Click("btnExecute");
+                Ui.Pause(2500);
+                // Vmax 400 V at 1000 W/m² and Pmax 3000 W.
+                Assert.Equal("400.00,7.5000", w.Ask("GDVC?"));
+            }
+        }
+
         [Theory]
         [InlineData(0, 3000, "Please select a test item to test.")]
         [InlineData(0, 5000, "Pmax / Vnom is more than max current(16.1500) at the static tab.")]
@@ -285,6 +313,24 @@ namespace MPPT.Tests
                 Assert.All(Enumerable.Range(4, 11).Concat(Enumerable.Range(25, 6)), r => Assert.InRange(at(" Dynamic MPPT", r, 7), 90, 100));
                 Assert.All(new[] { 18, 34 }, r => Assert.InRange(at(" Dynamic MPPT", r, 2), 90, 100));
                 Assert.InRange(at(" Start-up & Shut-down MPPT", 3, 1), 90, 100);
+            }
+        }
+
+        [Fact]
+        public void ReportRunWithNoStaticTimeKeepsOneMinuteALevelAndTurnsOff()
+        {
+            using (Win w = new Win())
+            {
+                w.Set("nudWaitingTime", 1); w.Set("nudSMin", 0); w.Set("nudSSec", 0);
+                Ui.Set(w.F, "MinuteToSecond", 1);
+                w.Fast(30);
+                w.Tab("tab1", 2);
+                Ui.Do(() => w.Get<CheckBox>("ckbSi1").Checked = true);
+                w.Click("btnGenerate");
+                Assert.True(Ui.WaitFor(() => w.Get<Button>("btnGenerate").Enabled, 60000));
+                Assert.Equal("OFF", w.Text("lbOutput"));
+                Assert.Equal("0.00,0.0000", w.Ask("GDVC?"));
+                File.Delete(w.Get<string>("fileName"));
             }
         }
 

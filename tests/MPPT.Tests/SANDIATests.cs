@@ -233,8 +233,9 @@ namespace MPPT.Tests
         [Fact]
         public void ReportRunsTheTickedTasksIntoTheWorkbook()
         {
-            // Shortest settings, with a one-second minute, one run of the fast ramp and a fast timer.
-            Set("nudWaitingTime", 1); Set("nudSMin", 0); Set("nudSSec", 1);
+            // Shortest settings, with a one-second minute, one run of the fast ramp and a fast timer; a
+            // static time of 0 still gives each static level one minute.
+            Set("nudWaitingTime", 1); Set("nudSMin", 0); Set("nudSSec", 0);
             Ui.Set(f, "MinuteToSecond", 1);
             Get<DynamicMPPT>("FR").Run = 1;
             Tab("tab1", "tabReport");

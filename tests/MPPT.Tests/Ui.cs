@@ -57,7 +57,11 @@ namespace MPPT.Tests
                 };
                 closer.Start();
                 ready.Set();
-                Application.Run();
+                // Mono lets a timer handler's exception out of the loop, which would end this thread and
+                // leave every later call waiting: it is recorded among the messages and the loop goes on.
+                while (true)
+                    try { Application.Run(); }
+                    catch (Exception e) { lock (messages) messages.Add(e.ToString()); }
             });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
