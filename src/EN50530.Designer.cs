@@ -102,7 +102,6 @@ namespace MPPT
             this.pStaticPwr = new System.Windows.Forms.Panel();
             this.pStaticVolt = new System.Windows.Forms.Panel();
             this.pStaticBtn = new System.Windows.Forms.Panel();
-            this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.nudDVmp = new System.Windows.Forms.NumericUpDown();
             this.rb1050_1 = new System.Windows.Forms.RadioButton();
@@ -676,13 +675,6 @@ namespace MPPT
             this.pStaticBtn.Name = "pStaticBtn";
             this.pStaticBtn.Size = new System.Drawing.Size(368, 104);
             // 
-            // label6
-            // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(8, 200);
-            this.label6.Name = "label6";
-            this.label6.Text = "Select a Vmp and a power level, then Execute.";
-            // 
             // label7
             // 
             this.label7.AutoSize = true;
@@ -1002,7 +994,6 @@ namespace MPPT
             this.tabStatic.Controls.Add(this.label4);
             this.tabStatic.Controls.Add(this.btnStaticIrrCurve);
             this.tabStatic.Controls.Add(this.label5);
-            this.tabStatic.Controls.Add(this.label6);
             this.tabStatic.Controls.Add(this.pStaticPwr);
             this.tabStatic.Controls.Add(this.pStaticVolt);
             this.tabStatic.Controls.Add(this.pStaticBtn);
@@ -1651,7 +1642,6 @@ namespace MPPT
         private System.Windows.Forms.Panel pStaticPwr;
         private System.Windows.Forms.Panel pStaticVolt;
         private System.Windows.Forms.Panel pStaticBtn;
-        private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.NumericUpDown nudDVmp;
         private System.Windows.Forms.RadioButton rb1050_1;

@@ -40,16 +40,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public void BeginInit() { }
         public void EndInit() { Changed(); }
 
-        public void SaveImage(string imageFileName, ChartImageFormat format)
-        {
-            using (FileStream fs = File.Create(imageFileName)) SaveImage(fs, format);
-        }
-
-        /// <summary>Emf (and its variants) is saved as PNG: this stand-in draws only bitmaps.</summary>
+        /// <summary>Emf is saved as PNG: this stand-in draws only bitmaps.</summary>
         public void SaveImage(Stream imageStream, ChartImageFormat format)
         {
             ImageFormat f = format == ChartImageFormat.Jpeg ? ImageFormat.Jpeg : format == ChartImageFormat.Bmp ? ImageFormat.Bmp
-                : format == ChartImageFormat.Gif ? ImageFormat.Gif : format == ChartImageFormat.Tiff ? ImageFormat.Tiff : ImageFormat.Png;
+                : format == ChartImageFormat.Gif ? ImageFormat.Gif : ImageFormat.Png;
             using (Bitmap bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
             {
                 using (Graphics g = Graphics.FromImage(bmp)) Draw(g);
@@ -69,15 +64,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.Dispose(disposing);
         }
 
-        // The plot rectangle and axis ranges of the last drawing, for mouse selection and tooltips.
+        // The plot rectangle and axis ranges of the last drawing, for mouse selection.
         private Rectangle plot;
         private double[] xr = { 0, 1 }, yr = { 0, 1 }, y2r = { 0, 1 };
         private int selFrom = -1, selTo = -1;
-        private readonly ToolTip tip = new ToolTip();
-        private string tipText = "";
         private static readonly Color[] Palette = { Color.FromArgb(65, 140, 240), Color.FromArgb(252, 180, 65), Color.FromArgb(224, 64, 10), Color.FromArgb(5, 100, 146), Color.FromArgb(191, 191, 191), Color.FromArgb(26, 59, 105) };
 
-        private static readonly DashStyle[] Dashes = { DashStyle.Solid, DashStyle.Dash, DashStyle.DashDot, DashStyle.DashDotDot, DashStyle.Dot, DashStyle.Solid };
+        private static readonly DashStyle[] Dashes = { DashStyle.Solid, DashStyle.Dash };
 
         private ChartArea Area { get { return ChartAreas.Count > 0 ? ChartAreas[0] : null; } }
 
@@ -129,22 +122,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (Titles.Count > 0 && Titles[0].Text != "")
             {
                 SizeF ts = g.MeasureString(Titles[0].Text, Titles[0].Font);
-                using (Brush b = new SolidBrush(Titles[0].ForeColor)) g.DrawString(Titles[0].Text, Titles[0].Font, b, (Width - ts.Width) / 2, top);
+                g.DrawString(Titles[0].Text, Titles[0].Font, Brushes.Black, (Width - ts.Width) / 2, top);
                 top += (int)ts.Height + 2;
             }
             if (a == null) return;
-            if (Legends.Count > 0 && Legends[0].Enabled)
+            if (Legends.Count > 0)
             {
                 float x = 50;
                 for (int i = 0; i < Series.Count; i++)
                 {
                     if (!Series[i].IsVisibleInLegend || !InArea(Series[i])) continue;
-                    string text = Series[i].LegendText != "" ? Series[i].LegendText : Series[i].Name;
+                    string text = Series[i].Name;
                     using (Brush b = new SolidBrush(SeriesColor(i))) g.FillRectangle(b, x, top + 3, 12, 8);
-                    g.DrawString(text, Legends[0].Font, Brushes.Black, x + 14, top);
-                    x += 24 + g.MeasureString(text, Legends[0].Font).Width;
+                    g.DrawString(text, Font, Brushes.Black, x + 14, top);
+                    x += 24 + g.MeasureString(text, Font).Width;
                 }
-                top += Legends[0].Font.Height + 2;
+                top += Font.Height + 2;
             }
             bool secondary = false;
             foreach (Series s in Series) secondary |= InArea(s) && s.YAxisType == AxisType.Secondary;
@@ -171,17 +164,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int j = 0; j < pts.Length; j++)
                     pts[j] = new PointF(Map(s.Points[j].XValue, xr, plot.Left, plot.Right), Map(s.Points[j].YValues[0], r, plot.Bottom, plot.Top));
                 Color c = SeriesColor(i);
-                bool points = s.ChartType == SeriesChartType.Point || s.ChartType == SeriesChartType.FastPoint;
+                bool points = s.ChartType == SeriesChartType.Point;
                 if (!points && pts.Length > 1)
                     using (Pen pen = new Pen(c, s.BorderWidth)) g.DrawLines(pen, pts);
                 if (points || s.MarkerStyle != MarkerStyle.None)
-                    using (Brush b = new SolidBrush(s.MarkerColor.IsEmpty ? c : s.MarkerColor))
+                    using (Brush b = new SolidBrush(c))
                         foreach (PointF p in pts)
-                        {
-                            float m = s.MarkerSize, h = m / 2;
-                            if (s.MarkerStyle == MarkerStyle.Square) g.FillRectangle(b, p.X - h, p.Y - h, m, m);
-                            else g.FillEllipse(b, p.X - h, p.Y - h, m, m);
-                        }
+                            g.FillEllipse(b, p.X - s.MarkerSize / 2f, p.Y - s.MarkerSize / 2f, s.MarkerSize, s.MarkerSize);
             }
             double cursor = a.CursorX.Position;
             if (!double.IsNaN(cursor) && cursor >= xr[0] && cursor <= xr[1])
@@ -216,24 +205,24 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (side == 0)
                     {
                         float x = Map(v, r, plot.Left, plot.Right);
-                        if (axis.MajorGrid.Enabled) g.DrawLine(pen, x, plot.Top, x, plot.Bottom);
-                        if (axis.LabelStyle.Enabled) g.DrawString(text, Font, Brushes.Black, x - ts.Width / 2, plot.Bottom + 3);
+                        g.DrawLine(pen, x, plot.Top, x, plot.Bottom);
+                        g.DrawString(text, Font, Brushes.Black, x - ts.Width / 2, plot.Bottom + 3);
                     }
                     else
                     {
                         float y = Map(v, r, plot.Bottom, plot.Top);
-                        if (axis.MajorGrid.Enabled && side == 1) g.DrawLine(pen, plot.Left, y, plot.Right, y);
-                        if (axis.LabelStyle.Enabled) g.DrawString(text, Font, Brushes.Black, side == 1 ? plot.Left - ts.Width - 2 : plot.Right + 2, y - ts.Height / 2);
+                        if (side == 1) g.DrawLine(pen, plot.Left, y, plot.Right, y);
+                        g.DrawString(text, Font, Brushes.Black, side == 1 ? plot.Left - ts.Width - 2 : plot.Right + 2, y - ts.Height / 2);
                     }
                 }
             }
             if (axis.Title == "") return;
-            SizeF t = g.MeasureString(axis.Title, axis.TitleFont);
-            if (side == 0) { g.DrawString(axis.Title, axis.TitleFont, Brushes.Black, plot.Left + (plot.Width - t.Width) / 2, plot.Bottom + 4 + Font.Height); return; }
+            SizeF t = g.MeasureString(axis.Title, Font);
+            if (side == 0) { g.DrawString(axis.Title, Font, Brushes.Black, plot.Left + (plot.Width - t.Width) / 2, plot.Bottom + 4 + Font.Height); return; }
             var state = g.Save();
             g.TranslateTransform(side == 1 ? 2 : Width - 2, plot.Top + (plot.Height + (side == 1 ? t.Width : -t.Width)) / 2);
             g.RotateTransform(side == 1 ? -90 : 90);
-            g.DrawString(axis.Title, axis.TitleFont, Brushes.Black, 0, 0);
+            g.DrawString(axis.Title, Font, Brushes.Black, 0, 0);
             g.Restore(state);
         }
 
@@ -244,21 +233,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 selFrom = selTo = e.X;
         }
 
-        /// <summary>Dragging selects an X range; the point under the mouse shows its tooltip.</summary>
+        /// <summary>Dragging selects an X range.</summary>
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (selFrom >= 0) { selTo = Math.Max(plot.Left, Math.Min(plot.Right, e.X)); Invalidate(); return; }
-            string text = "";
-            foreach (Series s in Series)
-            {
-                if (Area == null || !InArea(s)) continue;
-                double[] r = s.YAxisType == AxisType.Secondary ? y2r : yr;
-                foreach (DataPoint p in s.Points)
-                    if (p.ToolTip != "" && Math.Abs(Map(p.XValue, xr, plot.Left, plot.Right) - e.X) < 4 && Math.Abs(Map(p.YValues[0], r, plot.Bottom, plot.Top) - e.Y) < 4)
-                        text = p.ToolTip;
-            }
-            if (text != tipText) tip.SetToolTip(this, tipText = text);
+            if (selFrom >= 0) { selTo = Math.Max(plot.Left, Math.Min(plot.Right, e.X)); Invalidate(); }
         }
 
         /// <summary>A selection zooms the X axis to it and raises SelectionRangeChanged.</summary>
@@ -270,11 +249,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             selFrom = selTo = -1;
             Invalidate();
             if (Math.Abs(to - from) < 3) return;
-            ChartArea a = Area;
-            a.CursorX.SelectionStart = xr[0] + (Math.Min(from, to) - plot.Left) * (xr[1] - xr[0]) / plot.Width;
-            a.CursorX.SelectionEnd = xr[0] + (Math.Max(from, to) - plot.Left) * (xr[1] - xr[0]) / plot.Width;
-            a.AxisX.ScaleView.Zoom(a.CursorX.SelectionStart, a.CursorX.SelectionEnd);
-            SelectionRangeChanged?.Invoke(this, new CursorEventArgs(a, a.AxisX, a.CursorX.SelectionStart, a.CursorX.SelectionEnd));
+            Area.AxisX.ScaleView.Zoom(xr[0] + (Math.Min(from, to) - plot.Left) * (xr[1] - xr[0]) / plot.Width,
+                xr[0] + (Math.Max(from, to) - plot.Left) * (xr[1] - xr[0]) / plot.Width);
+            SelectionRangeChanged?.Invoke(this, new CursorEventArgs());
         }
     }
 }

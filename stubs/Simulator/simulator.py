@@ -29,7 +29,6 @@ def parse_args():
     p.add_argument('--silent-after', type=float, default=0, help='seconds before they stop')
     p.add_argument('--link', default='/tmp/sas-com', help='symlink to the pty slave')
     p.add_argument('--tcp-port', type=int, default=5025, help='TCP port, 0 disables')
-    p.add_argument('--max-power', type=float, default=5200, help='maximum power per station')
     p.add_argument('--bad-curve', type=int, default=0, help='stored curve N holds a Vmp too high')
     p.add_argument('--refuse-save', action='store_true', help='GPVPARM answers ERR')
     a = p.parse_args()
@@ -90,7 +89,7 @@ class Chain:
         if name == 'GDEVICE?':
             return str(len(self.answering()))
         if name == 'CMAXPOWER?':
-            return num(self.a.max_power)
+            return num(5200)  # maximum power of a station, in W
         if name == 'GCSTATUS?':
             mask = sum(1 << n for n in range(1, self.a.stations + 1) if n in self.silent())
             return '%02X' % mask

@@ -1,6 +1,6 @@
 /* Stand-in for Verify.dll, the maker's native library that src/Library.cs calls with
  * [DllImport("Verify.dll")]: a USB-dongle licence check and the PV-curve routines. Mono loads it
- * as libVerify.so from the program's folder (the BuildVerify target of src/MPPT.csproj builds it).
+ * as libVerify.so from the program's folder (the BuildNative target of src/MPPT.csproj builds it).
  *
  * No dongle is ever present: Initialize and Calculator always fail with
  * "Can not find the USB dongle.", so the Connect window takes its 30-day trial path.
@@ -122,8 +122,8 @@ static double string_volt(int n, const int *pvData, const double *voc, const dou
 /* I-V curve of paraNum parallel strings, each of groups in series; group k has pvData[k] modules
  * (Voc, Isc, Vmp, Imp at STC) at irradiance G[k] W/m² and temperature T[k] °C, one bypass diode
  * per module.
- * - Groups: pvData ends at its first entry <= 0, or after MAX_GROUPS (32) entries; a caller with
- *   fewer groups must end the array with 0. G and T hold one entry per group.
+ * - Groups: the caller ends pvData with a 0, and the groups are read up to that 0 (at most
+ *   MAX_GROUPS, 32); LibraryTests passes it so. G and T hold one entry per group.
  * - BETA is the temperature coefficient of Voc in %/K, as data sheets give it (e.g. -0.33).
  * - Module model: the exponential form of CalPVCurve with FF_V = Vmp/Voc and FF_I = Imp/Isc;
  *   Isc scales with G/1000 (no temperature term), Voc with 1 + BETA/100·(T − 25) and the
