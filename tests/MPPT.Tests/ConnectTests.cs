@@ -45,7 +45,7 @@ namespace MPPT.Tests
             Scan(c, sim.Link, maxAddress);
             // isConnect is set just before the "Detected …" box opens: wait until it has been shown and closed.
             Assert.True(Ui.WaitMessage("Detected", 15000));
-            Assert.True(Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
+            Assert.True(Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => Ui.MessageText(f) != null)));
             Assert.True(c.isConnect);
             return c;
         }

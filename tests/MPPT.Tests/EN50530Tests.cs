@@ -101,8 +101,8 @@ namespace MPPT.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (fi != null) { seen.Add((string)fi.GetValue(f)); f.DialogResult = DialogResult.Yes; }
+                    string text = Ui.MessageText(f);
+                    if (text != null) { seen.Add(text); f.DialogResult = DialogResult.Yes; }
                     else FileDialog(f, file);
                 }
             };

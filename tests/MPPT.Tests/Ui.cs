@@ -45,10 +45,10 @@ namespace MPPT.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (fi != null)
+                        string text = MessageText(f);
+                        if (text != null)
                         {
-                            lock (messages) messages.Add((string)fi.GetValue(f));
+                            lock (messages) messages.Add(text);
                             f.DialogResult = DialogResult.OK;
                             f.Close();
                         }
@@ -67,6 +67,13 @@ namespace MPPT.Tests
             t.IsBackground = true;
             t.Start();
             ready.WaitOne();
+        }
+
+        /// <summary>The text of Mono's message box, or null for any other window.</summary>
+        public static string MessageText(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return fi == null ? null : (string)fi.GetValue(f);
         }
 
         public static T Call<T>(Func<T> f) { return (T)invoker.Invoke(f); }
