@@ -115,6 +115,8 @@ namespace MPPT
             dataGridView1.FirstDisplayedScrollingRowIndex = pvList.Count - 1;
             if (CurveStartIndex == CurveEndIndex)
             {
+                // Stopped first, so a stored value the editor refuses does not read the range again.
+                timer.Enabled = false;
                 try
                 {
                     this.cbCurve.Enabled = true;
@@ -130,7 +132,6 @@ namespace MPPT
                     // The save button reads the curve number back as the third word of this
                     // caption.
                     this.groupBox1.Text = "Edit Curve " + pvList[0].Index.ToString();
-                    timer.Enabled = false;
                     dataGridView1.FirstDisplayedScrollingRowIndex = 0;
                     dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
                 }

@@ -325,7 +325,7 @@ namespace MPPT
                 CONNECT_ADDRESS = ExecuteReadCommand("CONF:CHAI:ADD?", 0).Trim();
                 ExecuteReadCommand("CADR " + CONNECT_ADDRESS, 0);
                 CONNECT_IDN = ExecuteReadCommand("CIDN?", 500);
-                if (CONNECT_IDN.Contains("Time out"))
+                if (CONNECT_IDN.Contains("Time out") || !CONNECT_IDN.Contains(","))
                 {
                     Library.ShowInformationMessageBox("Connection Error. \nNo supported device detected. \nPlease check the USB cable and ensure the PC has installed the USB driver correctly and is detecting the USB as a virtual COM port in Device Manager.");
                     ExecuteReadCommand("GECHO 0", 0);
@@ -340,6 +340,7 @@ namespace MPPT
 
                 string[] CONNECT_IDN_Array = CONNECT_IDN.Split(',');
 
+                this.EXECUTE_PRODUCT = null;
                 foreach (Product product in productList)
                     if (CONNECT_IDN_Array[1].Trim() == product.ModelName)
                     {
@@ -372,7 +373,7 @@ namespace MPPT
                 double getPmax;
                 if (!double.TryParse(pmaxStr.Split(',')[0], out getPmax))
                 {
-                    Library.ShowInformationMessageBox(String.Format("The Pmax value response error: {0}.", getPmax));
+                    Library.ShowInformationMessageBox(String.Format("The Pmax value response error: {0}.", pmaxStr));
                     ExecuteReadCommand("GECHO 0", 0);
                     icom.Close();
                     icom = null;
@@ -577,6 +578,7 @@ namespace MPPT
                 index = 1;
                 models.Clear();
                 fw.Clear();
+                RS485_Addr_List.Clear();
 
 
                 txtIDN.ForeColor = Color.Black;
@@ -696,6 +698,8 @@ namespace MPPT
                             this.isConnect = false;
                             this.txtIDN.ForeColor = Color.Red;
                             this.txtIDN.Text = str;
+                            try { this.icom.Close(); }
+                            catch (Exception) { }
                             this.icom = null;
                             this.com_timer.Enabled = false;
                             this.btnConnect.Text = "Connect";

@@ -397,6 +397,7 @@ namespace MPPT
                 //剪貼圖片至剪貼簿
                 MemoryStream s = new MemoryStream();
                 chart.SaveImage(s, ChartImageFormat.Jpeg);
+                s.Position = 0;
                 // The chart is rendered to JPEG in memory and the decoded image placed on the
                 // clipboard.
                 Clipboard.SetImage(Image.FromStream(s));

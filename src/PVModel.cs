@@ -31,16 +31,23 @@ namespace MPPT
         {
             int count = 0;
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Select count(*) From PVModule Where Supplier = @p1 and Module = @p2";
-            comm.Parameters.AddWithValue("@p1", supplier);
-            comm.Parameters.AddWithValue("@p2", module);
-            SQLiteDataReader rd = comm.ExecuteReader();
-            while (rd.Read())
-                count = Convert.ToInt32(rd[0]);
-            rd.Close();
-            rd.Dispose();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Select count(*) From PVModule Where Supplier = @p1 and Module = @p2";
+                comm.Parameters.AddWithValue("@p1", supplier);
+                comm.Parameters.AddWithValue("@p2", module);
+                SQLiteDataReader rd = comm.ExecuteReader();
+                while (rd.Read())
+                    count = Convert.ToInt32(rd[0]);
+                rd.Close();
+                rd.Dispose();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
             if (count > 0)
                 return true;
             else
@@ -54,18 +61,25 @@ namespace MPPT
         public void CreatePVModule(string supplier, ModuleInfo info)
         {
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Insert Into PVModule (Supplier,Module,Voc,Isc,Vmp,Imp,Beta,IsUser) Values (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8)";
-            comm.Parameters.AddWithValue("@p1", supplier);
-            comm.Parameters.AddWithValue("@p2", info.ModuleName);
-            comm.Parameters.AddWithValue("@p3", info.Voc);
-            comm.Parameters.AddWithValue("@p4", info.Isc);
-            comm.Parameters.AddWithValue("@p5", info.Vmp);
-            comm.Parameters.AddWithValue("@p6", info.Imp);
-            comm.Parameters.AddWithValue("@p7", info.Beta);
-            comm.Parameters.AddWithValue("@p8", info.IsUser);
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Insert Into PVModule (Supplier,Module,Voc,Isc,Vmp,Imp,Beta,IsUser) Values (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8)";
+                comm.Parameters.AddWithValue("@p1", supplier);
+                comm.Parameters.AddWithValue("@p2", info.ModuleName);
+                comm.Parameters.AddWithValue("@p3", info.Voc);
+                comm.Parameters.AddWithValue("@p4", info.Isc);
+                comm.Parameters.AddWithValue("@p5", info.Vmp);
+                comm.Parameters.AddWithValue("@p6", info.Imp);
+                comm.Parameters.AddWithValue("@p7", info.Beta);
+                comm.Parameters.AddWithValue("@p8", info.IsUser);
+                comm.ExecuteNonQuery();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -75,28 +89,42 @@ namespace MPPT
         public void UpdatePVModule(string supplier, ModuleInfo info)
         {
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Update PVModule Set Voc=@p1,Isc=@p2,Vmp=@p3,Imp=@p4,Beta=@p5 Where Supplier=@p6 and Module=@p7";
-            comm.Parameters.AddWithValue("@p1", info.Voc);
-            comm.Parameters.AddWithValue("@p2", info.Isc);
-            comm.Parameters.AddWithValue("@p3", info.Vmp);
-            comm.Parameters.AddWithValue("@p4", info.Imp);
-            comm.Parameters.AddWithValue("@p5", info.Beta);
-            comm.Parameters.AddWithValue("@p6", supplier);
-            comm.Parameters.AddWithValue("@p7", info.ModuleName);
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Update PVModule Set Voc=@p1,Isc=@p2,Vmp=@p3,Imp=@p4,Beta=@p5 Where Supplier=@p6 and Module=@p7";
+                comm.Parameters.AddWithValue("@p1", info.Voc);
+                comm.Parameters.AddWithValue("@p2", info.Isc);
+                comm.Parameters.AddWithValue("@p3", info.Vmp);
+                comm.Parameters.AddWithValue("@p4", info.Imp);
+                comm.Parameters.AddWithValue("@p5", info.Beta);
+                comm.Parameters.AddWithValue("@p6", supplier);
+                comm.Parameters.AddWithValue("@p7", info.ModuleName);
+                comm.ExecuteNonQuery();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
         }
 
         public void DeletePVModule(string supplier, string module)
         {
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Delete From PVModule Where Supplier=@p1 and Module=@p2";
-            comm.Parameters.AddWithValue("@p1", supplier);
-            comm.Parameters.AddWithValue("@p2", module);
-            comm.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Delete From PVModule Where Supplier=@p1 and Module=@p2";
+                comm.Parameters.AddWithValue("@p1", supplier);
+                comm.Parameters.AddWithValue("@p2", module);
+                comm.ExecuteNonQuery();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -107,17 +135,24 @@ namespace MPPT
         {
             int count = 0;
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Select IsUser From PVModule Where Supplier = @p1 and Module = @p2";
-            comm.Parameters.AddWithValue("@p1", supplier);
-            comm.Parameters.AddWithValue("@p2", module);
-            SQLiteDataReader rd = comm.ExecuteReader();
-            // If several rows match, the last one read decides the result.
-            while (rd.Read())
-                count = Convert.ToInt32(rd[0]);
-            rd.Close();
-            rd.Dispose();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Select IsUser From PVModule Where Supplier = @p1 and Module = @p2";
+                comm.Parameters.AddWithValue("@p1", supplier);
+                comm.Parameters.AddWithValue("@p2", module);
+                SQLiteDataReader rd = comm.ExecuteReader();
+                // If several rows match, the last one read decides the result.
+                while (rd.Read())
+                    count = Convert.ToInt32(rd[0]);
+                rd.Close();
+                rd.Dispose();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
             if (count == 0)
                 return true;
             else
@@ -128,14 +163,21 @@ namespace MPPT
         {
             List<string> l = new List<string>();
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Select Distinct Supplier From PVModule Order by Supplier";
-            SQLiteDataReader rd = comm.ExecuteReader();
-            while (rd.Read())
-                l.Add(rd[0].ToString());
-            rd.Close();
-            rd.Dispose();
-            conn.Close();
+            try
+            {
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Select Distinct Supplier From PVModule Order by Supplier";
+                SQLiteDataReader rd = comm.ExecuteReader();
+                while (rd.Read())
+                    l.Add(rd[0].ToString());
+                rd.Close();
+                rd.Dispose();
+            }
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
             return l;
         }
 
@@ -146,24 +188,31 @@ namespace MPPT
         {
             List<ModuleInfo> l = new List<ModuleInfo>();
             conn.Open();
-            comm = new SQLiteCommand(conn);
-            comm.CommandText = "Select Module,Voc,Isc,Vmp,Imp,Beta From PVModule Where Supplier = @p1";
-            comm.Parameters.AddWithValue("@p1", supplier);
-            SQLiteDataReader rd = comm.ExecuteReader();
-            while (rd.Read())
+            try
             {
-                ModuleInfo info = new ModuleInfo();
-                info.ModuleName = rd[0].ToString();
-                info.Voc = Convert.ToDouble(rd[1]);
-                info.Isc = Convert.ToDouble(rd[2]);
-                info.Vmp = Convert.ToDouble(rd[3]);
-                info.Imp = Convert.ToDouble(rd[4]);
-                info.Beta = Convert.ToDouble(rd[5]);
-                l.Add(info);
+                comm = new SQLiteCommand(conn);
+                comm.CommandText = "Select Module,Voc,Isc,Vmp,Imp,Beta From PVModule Where Supplier = @p1";
+                comm.Parameters.AddWithValue("@p1", supplier);
+                SQLiteDataReader rd = comm.ExecuteReader();
+                while (rd.Read())
+                {
+                    ModuleInfo info = new ModuleInfo();
+                    info.ModuleName = rd[0].ToString();
+                    info.Voc = Convert.ToDouble(rd[1]);
+                    info.Isc = Convert.ToDouble(rd[2]);
+                    info.Vmp = Convert.ToDouble(rd[3]);
+                    info.Imp = Convert.ToDouble(rd[4]);
+                    info.Beta = Convert.ToDouble(rd[5]);
+                    l.Add(info);
+                }
+                rd.Close();
+                rd.Dispose();
             }
-            rd.Close();
-            rd.Dispose();
-            conn.Close();
+            finally
+            {
+                comm.Dispose();
+                conn.Close();
+            }
             return l;
         }
     }

@@ -257,7 +257,7 @@ namespace MPPT
                     else
                         this.chart2.Titles[0].Text = "Triangle Ramp";
                     con.ExecuteReadCommand("GPVVMPPMP " + nudDVmp.Value.ToString(US_culture) + "," + ((double)nudPmax.Value / con.PARALLEL_NUMBER).ToString(US_culture), 0);
-                    con.ExecuteReadCommand("GPVGT " + irtp_list[0].Irradiance.ToString() + "," + (irtp_list[0].Temperature.ToString()), 0);
+                    con.ExecuteReadCommand("GPVGT " + irtp_list[0].Irradiance.ToString(US_culture) + "," + (irtp_list[0].Temperature.ToString(US_culture)), 0);
                     Library.UpdateSeries(this.chart2.Series[0], irtp_list, "Sec", "Irradiance", "IrraTooltip");
                     Library.UpdateSeries(this.chart2.Series[1], irtp_list, "Sec", "Temperature", "TempTooltip");
                     Library.CalculatorIRTPChartMax(chart2, this.irtp_list);

@@ -348,15 +348,15 @@ namespace MPPT
         private void cmsText_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             // An exact type match is used, so subclasses of TextBox or NumericUpDown are ignored.
-            // Copy, Cut and Delete act only on TextBox.
+            // Copy, Cut and Delete act only on TextBox; Copy and Cut skip an empty one, as
+            // Clipboard.SetText refuses an empty string.
             Type so = cmsText.SourceControl.GetType();
             cmsText.SourceControl.Focus();
             if (e.ClickedItem.Text == "Copy")
             {
-                if (so == typeof(TextBox))
+                if (so == typeof(TextBox) && cmsText.SourceControl.Text != "")
                 {
-                    // This takes the whole text, not just the selection. Clipboard.SetText throws
-                    // on an empty string.
+                    // This takes the whole text, not just the selection.
                     Clipboard.SetText(((TextBox)cmsText.SourceControl).Text);
                 }
             }
@@ -383,7 +383,7 @@ namespace MPPT
             }
             else if (e.ClickedItem.Text == "Cut")
             {
-                if (so == typeof(TextBox))
+                if (so == typeof(TextBox) && cmsText.SourceControl.Text != "")
                 {
                     Clipboard.SetText(((TextBox)cmsText.SourceControl).Text);
                     ((TextBox)cmsText.SourceControl).Text = string.Empty;

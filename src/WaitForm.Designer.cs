@@ -17,6 +17,7 @@ namespace MPPT
             {
                 components.Dispose();
             }
+            if (disposing) t.Dispose();
             base.Dispose(disposing);
         }
 

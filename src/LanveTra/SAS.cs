@@ -158,7 +158,6 @@ namespace LanveTra
                 {
                     sp.Close();
                     sp.Dispose();
-                    sp = null;
                 }
             }
             catch (Exception ex)
@@ -408,9 +407,10 @@ namespace LanveTra
                             i = 0;
                         }
                         i++;
+                        Thread.Sleep(1);
                     }
                     receiveByteData = new byte[myTcpClient.Available];
-                    myNetworkStream.Read(receiveByteData, 0, myTcpClient.Available);
+                    myNetworkStream.Read(receiveByteData, 0, receiveByteData.Length);
                 }
                 return receiveByteData;
             }

@@ -115,7 +115,15 @@ namespace MPPT.Tests
             {
                 Connect c = ConnectTests.Connected(sim);
                 SAS sas = ConnectTests.Enter(c);
-                PV_Curve r = Rows(Open(sas))[2];
+                // Curve 1 holds 5000 W a station: 10000 W for two is more than the editor takes (90% of
+                // 10400 W). The refusal is shown once, and the range is not read again.
+                Assert.Equal("1,100,5000,1", sim.Ask("GPVCURV 1;GPVPARM 1,100,5000,1;CPVCURV 1;CPVPARM?"));
+                Ui.ClearMessages();
+                Config f = Open(sas);
+                Ui.Pause(1000);
+                Assert.Single(Ui.Messages);
+                Assert.Equal(10, Rows(f).Length);
+                PV_Curve r = Rows(f)[2];
                 // GPVPARM 1,100,250,1: 250 W per station shows 500 W for two.
                 Assert.Equal(new object[] { 3, "EN50530", "cSi", 100m, 500m },
                     new object[] { r.Index, r.Regulation_S, r.Material_S, r.Vmp, r.Pmp });

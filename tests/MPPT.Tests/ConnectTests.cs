@@ -152,12 +152,24 @@ namespace MPPT.Tests
         public void DisconnectClosesThePort()
         {
             using (Sim sim = new Sim())
+            using (Sim other = new Sim("--model XYZ100"))
             {
                 Connect c = Connected(sim);
                 Ui.Click(c, "btnConnect");
                 Assert.False(c.isConnect);
                 Assert.Null(Ui.Get<object>(c, "icom"));
                 Assert.Equal("Connect", Ui.Call(() => Ui.Get<Button>(c, "btnConnect").Text));
+
+                // Connecting again counts the two stations afresh, and a model that is not supported is
+                // refused after a supported one.
+                Ui.ClearMessages();
+                Scan(c, sim.Link, 2);
+                Assert.True(Ui.WaitMessage("Detected 2 PVS60085", 15000));
+                Assert.Equal(150 + 6, c.GlobalCmdDelayTime);
+                Ui.Click(c, "btnConnect");
+                Scan(c, other.Link, 2);
+                Assert.True(Ui.WaitMessage("The software does not support this model.", 15000));
+                Assert.False(c.isConnect);
                 Close(c);
             }
         }

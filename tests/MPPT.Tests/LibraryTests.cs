@@ -40,6 +40,14 @@ namespace MPPT.Tests
             db.DeletePVModule("Sun", "M1");
             Assert.False(db.CheckPVModuleExisted("Sun", "M1"));
             Assert.True(db.CheckIsDefault("Sun", "M1"));
+
+            // A call that fails, here on a folder without the table, leaves the connection closed for the next.
+            string empty = TempDir();
+            db = new PVModel(empty);
+            Assert.ThrowsAny<Exception>(() => db.CheckPVModuleExisted("Sun", "M1"));
+            Assert.ThrowsAny<Exception>(() => db.CreatePVModule("Sun", new ModuleInfo { ModuleName = "M1" }));
+            File.Copy(Path.Combine(dir, "PVModule.db"), Path.Combine(empty, "PVModule.db"), true);
+            Assert.Equal(new[] { "Acme" }, db.GetSuppliers());
         }
 
         [Fact]

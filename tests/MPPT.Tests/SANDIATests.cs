@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -58,19 +57,6 @@ namespace MPPT.Tests
             });
         }
 
-        /// <summary>The simulator's reply over TCP to commands ending in a query (set commands answer OK or nothing).</summary>
-        string Ask(string commands)
-        {
-            using (TcpClient t = new TcpClient("127.0.0.1", sim.TcpPort))
-            {
-                new StreamWriter(t.GetStream()) { AutoFlush = true }.Write(commands.Replace(";", "\r\n") + "\r\n");
-                StreamReader r = new StreamReader(t.GetStream());
-                string line;
-                while ((line = r.ReadLine()) == "OK") { }
-                return line;
-            }
-        }
-
         /// <summary>Answers the next file dialog with the path, and a question (caption Message) before it with Yes.</summary>
         static void Answer(string path)
         {
@@ -104,7 +90,7 @@ namespace MPPT.Tests
             double[] p = Ys("chart1", 1);
             Assert.Equal(1024, p.Length);
             Assert.Equal(p.Max().ToString("F2"), Text("lbMW"));
-            Assert.Equal("350.00,1.4286", Ask("GOUT 1;GPVSTATE 1;GDVC?"));
+            Assert.Equal("350.00,1.4286", sim.Ask("GOUT 1;GPVSTATE 1;GDVC?"));
         }
 
         [Fact]
@@ -138,14 +124,14 @@ namespace MPPT.Tests
             // Vmp 350 V, Pmax 1000 W; after the waiting time the ramp climbs 30 W/㎡ a second from 100 W/㎡.
             Assert.True(Ui.WaitFor(() => Text("lbTestType") == "Test", 5000));
             Assert.True(Ui.WaitFor(() => double.Parse(Text("lbCurr")) > 0.4, 6000));
-            string[] vi = Ask("GDVC?").Split(',');
+            string[] vi = sim.Ask("GDVC?").Split(',');
             Assert.Equal("350.00", vi[0]);
             Assert.Equal(0, Math.Round(double.Parse(vi[1]) * 350 - 100) % 30);
             Assert.Equal(new[] { "350.00", "99.9", "99.9" }, new[] { "lbVolt", "lbMP", "lbAMP" }.Select(Text));
             Assert.True(Ys("chart3", 0).Length > 3);
             Ui.Click(f, "btnExecute");
             Assert.Equal("OFF", Text("lbOutput"));
-            Assert.Equal("0.00,0.0000", Ask("GDVC?"));
+            Assert.Equal("0.00,0.0000", sim.Ask("GDVC?"));
         }
 
         [Fact]
@@ -226,6 +212,8 @@ namespace MPPT.Tests
             Menu("cmsText", "txtTR", "Delete");
             Menu("cmsText", "txtFR", "Cut");
             Assert.Equal(new[] { "", "" }, new[] { "txtTR", "txtFR" }.Select(Text));
+            Menu("cmsText", "txtTR", "Copy");
+            Menu("cmsText", "txtTR", "Cut");
             Menu("cmsText", "nudPmax", "Paste");
             Assert.Equal(360, Value("nudPmax"));
         }
@@ -251,7 +239,7 @@ namespace MPPT.Tests
             Ui.Click(f, "btnGenerate");
             Assert.Equal("ON", Text("lbOutput"));
             Assert.True(Ui.WaitFor(() => Text("lbOutput") == "OFF", 60000));
-            Assert.Equal("0.00,0.0000", Ask("GDVC?"));
+            Assert.Equal("0.00,0.0000", sim.Ask("GDVC?"));
             IWorkbook wb;
             using (FileStream fs = File.OpenRead(Get<string>("fileName"))) wb = new XSSFWorkbook(fs);
             File.Delete(Get<string>("fileName"));

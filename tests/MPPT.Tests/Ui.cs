@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -151,6 +152,19 @@ namespace MPPT.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             string line = p.StandardOutput.ReadLine();
             Assert.Contains(Link, line);
+        }
+
+        /// <summary>The simulator's reply over TCP to commands ending in a query (set commands answer OK or nothing).</summary>
+        public string Ask(string commands)
+        {
+            using (TcpClient t = new TcpClient("127.0.0.1", TcpPort))
+            {
+                new StreamWriter(t.GetStream()) { AutoFlush = true }.Write(commands.Replace(";", "\r\n") + "\r\n");
+                StreamReader r = new StreamReader(t.GetStream());
+                string line;
+                while ((line = r.ReadLine()) == "OK") { }
+                return line;
+            }
         }
 
         public void Dispose()
