@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -53,14 +52,7 @@ namespace MPPT.Tests
             public double[] Points(string chart) { return Ui.Call(() => Get<Chart>(chart).Series[0].Points.Select(p => p.YValues[0]).ToArray()); }
 
             /// <summary>A command to the simulator over its TCP port, which shares the serial line's state.</summary>
-            public string Ask(string command)
-            {
-                using (TcpClient t = new TcpClient("127.0.0.1", Sim.TcpPort))
-                {
-                    new StreamWriter(t.GetStream()) { AutoFlush = true }.Write(command + "\r\n");
-                    return new StreamReader(t.GetStream()).ReadLine();
-                }
-            }
+            public string Ask(string commands) { return Sim.Ask(commands); }
 
             public void Dispose()
             {
@@ -130,8 +122,7 @@ namespace MPPT.Tests
                 Assert.Equal(Enumerable.Repeat(1000.0, 15), w.Points("chart2"));
                 // Vnom 300 V at 50 % of 3000 W: each of the two units gets 750 W.
                 w.Click("btnVnomP6");
-                w.Ask("GOUT 1"); w.Ask("GPVSTATE 1");
-                Assert.Equal("300.00,5.0000", w.Ask("GDVC?"));
+                Assert.Equal("300.00,5.0000", w.Ask("GOUT 1;GPVSTATE 1;GDVC?"));
                 Assert.InRange(w.Num("lbMW"), 1450, 1550);
                 Assert.InRange(w.Num("lbVmp"), 290, 310);
                 Assert.InRange(w.Num("lbImp"), 4.8, 5.2);
